@@ -268,17 +268,17 @@ namespace Windows8Build7850
 
         private void button7_Click(object sender, RoutedEventArgs e)
         {
-            Process myProc = Process.Start(Environment.SystemDirectory + @"\webcam.exe");        
+            Process.Start(Environment.SystemDirectory + @"\webcam.exe");
         }
 
         private void button8_Click(object sender, RoutedEventArgs e)
         {
-            Process myProc = Process.Start(Environment.SystemDirectory + @"\glcnd.exe"); 
+            Process.Start(Environment.SystemDirectory + @"\glcnd.exe");
         }
 
         private void button9_Click(object sender, RoutedEventArgs e)
         {
-            Process myProc = Process.Start(Environment.SystemDirectory + @"\taskui.exe"); 
+            Process.Start(Environment.SystemDirectory + @"\taskui.exe");
         }
 
         private void richTextBox1_TextChanged(object sender, TextChangedEventArgs e)
