@@ -37,10 +37,7 @@ namespace Windows8Build7850
 
             try
             {
-                object a;
-                a = myReg.GetValue("RemoteFontBootCacheFlags");
-
-                if (a != null)
+                if (myReg.GetValue("RemoteFontBootCacheFlags") != null)
                     button7.Visibility = Visibility.Visible;
                 else
                     button7.Visibility = Visibility.Hidden;
@@ -57,10 +54,7 @@ namespace Windows8Build7850
 
             try
             {
-                object a;
-                a = myReg.GetValue("CLSID");
-
-                if (a != null)
+                if (myReg.GetValue("CLSID") != null)
                     button8.Visibility = Visibility.Visible;
                 else
                     button8.Visibility = Visibility.Hidden;
